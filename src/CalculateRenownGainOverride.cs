@@ -21,7 +21,7 @@ namespace MoreRenown
             // Bounds the result to 1..9999, and the battle multiplier is then added as a factor.
             result.LimitMin(1.0f);
             result.LimitMax(9999f);
-            result.AddFactor(currentSettings.BattleMultiplier, null);
+            result.AddFactor(currentSettings.BattleMultiplier - 1, null);
             
             return result;
         }

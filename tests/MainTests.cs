@@ -54,11 +54,11 @@ namespace MoreRenown
         public void BattleRenownIsBoundedAndRereadsTheFile()
         {
             DefaultBattleRewardModel model = Start(new Campaign()).Models.OfType<DefaultBattleRewardModel>().Single();
-            Assert.Equal(125f, model.CalculateRenownGain(new PartyBase(), 50f, 0.5f).ResultNumber);
+            Assert.Equal(100f, model.CalculateRenownGain(new PartyBase(), 50f, 0.5f).ResultNumber);
             Assert.Equal(1f, model.CalculateRenownGain(new PartyBase(), 0f, 0.5f).ResultNumber);
             Assert.Equal(9999f, model.CalculateRenownGain(new PartyBase(), 1e9f, 1f).ResultNumber);
             File.WriteAllText(settingsFile, "{ \"BattleMultiplier\": 1 }");
-            Assert.Equal(50f, model.CalculateRenownGain(new PartyBase(), 50f, 0.5f).ResultNumber);
+            Assert.Equal(25f, model.CalculateRenownGain(new PartyBase(), 50f, 0.5f).ResultNumber);
         }
 
         [Fact]
