@@ -18,7 +18,7 @@ namespace MoreRenown
             // The file is reread on every call, so edited factors apply from the next battle.
             SettingsObject currentSettings = Settings.Load();
             ExplainedNumber result = base.CalculateRenownGain(party, renownValueOfBattle, contributionShare);
-            // Bounds the result to 1..9999, and the battle multiplier is then added as a factor.
+            // Bounds the result to 1..9999, and the battle multiplier then multiplies it.
             result.LimitMin(1.0f);
             result.LimitMax(9999f);
             result.AddFactor(currentSettings.BattleMultiplier - 1, null);
